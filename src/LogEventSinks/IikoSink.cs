@@ -19,22 +19,21 @@ namespace Plugin.Extension.LogEventSinks
         {
             // Rendering happens once up front because every branch sends the same text.
             var render = logEvent.RenderMessage(_formatProvider);
-            // Errors carrying an exception are checked first so the exception reaches the host log
-            // alongside the message.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Errors and Fatal events carrying an exception are checked first so the exception reaches
+            // the host log alongside the message.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(render, logEvent.Exception);
                 return;
             }
             
-            if(logEvent.Level == LogEventLevel.Error)
+            if(logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(render);
                 return;
             }
             
-            // Only Information maps to Info; Verbose, Debug, Warning and Fatal all fall through to
-            // Warn, so Fatal never appears as an error.
+            // Only Information maps to Info; Verbose, Debug and Warning fall through to Warn.
             if (logEvent.Level == LogEventLevel.Information)
             {
                 PluginContext.Log.Info(render);
