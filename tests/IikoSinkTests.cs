@@ -38,6 +38,7 @@ namespace Plugin.Extension.Tests
         [InlineData(LogEventLevel.Error, true, "ERROR Sale 7 System.Exception: boom")]
         [InlineData(LogEventLevel.Error, false, "ERROR Sale 7")]
         [InlineData(LogEventLevel.Fatal, true, "ERROR Sale 7 System.Exception: boom")]
+        [InlineData(LogEventLevel.Fatal, false, "ERROR Sale 7")]
         [InlineData(LogEventLevel.Debug, false, "WARN Sale 7")]
         public void EmitMapsLevelToHostLog(LogEventLevel level, bool withException, string expected)
         {
